@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Resco.Controls.DetailView;
 using Resco.Controls.CommonControls;
-using Resco.Controls.AdvancedList;
 using NordeNix.WhosNearMe.Client.WhosNearMeLib;
 
 namespace NordeNix.WhosNearMe.Client.WinMobile
