@@ -7,9 +7,9 @@ using System.Windows.Forms;
 
 namespace Resco.Controls.DetailView
 {
-    public enum FillDirection { Horizontal, Vertical }
-    public enum RescoPageStyle { None, Top, Bottom }
-    public enum RescoItemStyle { Label, TextBox }
+    public enum FillDirection { Horizontal }
+    public enum RescoPageStyle { Bottom }
+    public enum RescoItemStyle { Label }
     public enum ItemBorder { None, Bottom }
     public enum RescoComboBoxStyle { DropDown, DropDownList }
 

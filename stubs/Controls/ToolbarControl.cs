@@ -7,8 +7,8 @@ using System.Windows.Forms;
 
 namespace Resco.Controls.CommonControls
 {
-    public enum Alignment { Left, Center, Right }
-    public enum ToolbarItemSizeType { Small, Large }
+    public enum Alignment { Left }
+    public enum ToolbarItemSizeType { Large }
 
     /// <summary>
     /// A button of a ToolbarControl, drawn in its CustomSize.
