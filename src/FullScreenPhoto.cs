@@ -31,9 +31,12 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
             {
                 WebRequest wrGETURL;
                 wrGETURL = WebRequest.Create(WebImages.GetImageUrl(DisplayImageID,true));
-                WebResponse response = wrGETURL.GetResponse();
-                Stream receiveStream = response.GetResponseStream();
-                aspectRatioPictureBox1.Photo = new Bitmap(receiveStream);
+                using (WebResponse response = wrGETURL.GetResponse())
+                using (Stream receiveStream = response.GetResponseStream())
+                using (Bitmap received = new Bitmap(receiveStream))
+                {
+                    aspectRatioPictureBox1.Photo = new Bitmap(received);
+                }
             }
         }
 

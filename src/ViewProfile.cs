@@ -287,6 +287,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
         {
             FullScreenPhoto full = new FullScreenPhoto(Profile.DisplayImageID);
             full.ShowDialog();
+            full.Dispose();
         }
 
         private void ProfilePicture_Click(object sender, EventArgs e)
@@ -311,6 +312,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
             {
                 MessageConversation message = new MessageConversation(Profile.DeviceProfileID);
                 message.ShowDialog();
+                message.Dispose();
             }
             else if (this.toolbarControl1.SelectedIndex == 3)
             {
