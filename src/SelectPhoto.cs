@@ -15,7 +15,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
         private MenuItem okItem;
         private System.Windows.Forms.MenuItem menuItem2;
         private System.Windows.Forms.MenuItem menuItem3;
-        private System.Windows.Forms.MenuItem keepCurrentItem;
+        private System.Windows.Forms.MenuItem removeCurrentItem;
         private int mProfileID;
         private bool mIsCurrentPhoto;
 
@@ -35,7 +35,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
             this.okItem = new System.Windows.Forms.MenuItem();
             this.menuItem2 = new System.Windows.Forms.MenuItem();
             this.menuItem3 = new System.Windows.Forms.MenuItem();
-            this.keepCurrentItem = new System.Windows.Forms.MenuItem();
+            this.removeCurrentItem = new System.Windows.Forms.MenuItem();
             this.documentList1 = new Microsoft.WindowsCE.Forms.DocumentList();
             this.aspectRatioPictureBox1 = new AspectRatioPictureBox();
             this.SuspendLayout();
@@ -54,7 +54,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
             // menuItem2
             // 
             this.menuItem2.MenuItems.Add(this.menuItem3);
-            this.menuItem2.MenuItems.Add(this.keepCurrentItem);
+            this.menuItem2.MenuItems.Add(this.removeCurrentItem);
             this.menuItem2.Text = "Cancel";
             this.menuItem2.Popup += new System.EventHandler(this.menuItem2_Popup);
             // 
@@ -63,10 +63,10 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
             this.menuItem3.Text = "Keep Current";
             this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
             // 
-            // keepCurrentItem
+            // removeCurrentItem
             // 
-            this.keepCurrentItem.Text = "Remove Current";
-            this.keepCurrentItem.Click += new System.EventHandler(this.keepCurrentItem_Click);
+            this.removeCurrentItem.Text = "Remove Current";
+            this.removeCurrentItem.Click += new System.EventHandler(this.removeCurrentItem_Click);
             // 
             // documentList1
             // 
@@ -161,7 +161,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
         /// Handles the Remove Current item. It sets IsCurrentPhoto to false so the caller reads no
         /// photo after the form closes.
         /// </summary>
-        private void keepCurrentItem_Click(object sender, EventArgs e)
+        private void removeCurrentItem_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
             mIsCurrentPhoto = false;

@@ -97,7 +97,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile.Tests
 
             SelectPhoto remove = new SelectPhoto(true, 3);
             remove.Show();
-            Field<MenuItem>(remove, "keepCurrentItem").PerformClick();
+            Field<MenuItem>(remove, "removeCurrentItem").PerformClick();
             Assert.False(remove.IsCurrentPhoto);
             Assert.Equal(1, DeviceManager.GetProfile(3).DisplayImageID);
         }
