@@ -130,7 +130,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
             this.ProfilePicture.Size = new System.Drawing.Size(65, 72);
             this.ProfilePicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.ProfilePicture.Click += new System.EventHandler(this.ProfilePicture_Click);
-            this.ProfilePicture.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox1_Paint);
+            this.ProfilePicture.Paint += new System.Windows.Forms.PaintEventHandler(this.ProfilePicture_Paint);
             // 
             // IntrestsLabel
             // 
@@ -265,7 +265,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
             Close();
         }
 
-        private void pictureBox1_Paint(object sender, PaintEventArgs e)
+        private void ProfilePicture_Paint(object sender, PaintEventArgs e)
         {
             // Runs on every repaint of the thumbnail and loads the image again from the URL in
             // Tag. An empty URL skips the load.

@@ -144,7 +144,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile.Tests
             PictureBox thumbnail = Field<PictureBox>(sam, "ProfilePicture");
             Assert.Equal(new Size(65, 32), thumbnail.Image.Size);
             Image shown = thumbnail.Image;
-            Call(sam, "pictureBox1_Paint", thumbnail, null);
+            Call(sam, "ProfilePicture_Paint", thumbnail, null);
             Assert.Same(shown, thumbnail.Image);
         }
 
