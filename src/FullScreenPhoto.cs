@@ -29,9 +29,7 @@ namespace NordeNix.WhosNearMe.Client.WinMobile
             }
             else
             {
-                WebRequest wrGETURL;
-                wrGETURL = WebRequest.Create(WebImages.GetImageUrl(DisplayImageID,true));
-                using (WebResponse response = wrGETURL.GetResponse())
+                using (WebResponse response = WebRequest.Create(WebImages.GetImageUrl(DisplayImageID,true)).GetResponse())
                 using (Stream receiveStream = response.GetResponseStream())
                 using (Bitmap received = new Bitmap(receiveStream))
                 {
