@@ -15,7 +15,7 @@ using Xunit;
 
 namespace NordeNix.WhosNearMe.Client.WinMobile.Tests
 {
-    public class JobTests : Screens
+    public class ScreenTests : Screens
     {
         [Fact]
         public void SettingsAreSavedOnCloseAndShownAtTheNextStart()
